@@ -41,6 +41,7 @@ public class Host
 			Wire ("rate", "rate");
 			Wire ("yes", "yes");
 			Wire ("no", "no");
+			// The quit popup waits off to the right.
 			GameObject.Find ("pop").transform.position = new Vector3 (10.6f, 0, 0);
 			break;
 		case 1:
@@ -77,6 +78,7 @@ public class Host
 			Controller<scene4> ();
 			Transform crane = GameObject.Find ("crane").transform;
 			crane.position = new Vector3 (-16f, 0.9111f, 0);
+			// The frames hang from the crane; their places lie below, clear of where it stops.
 			for (int i = 1; i <= 3; i++)
 			{
 				Box ("frame" + i, -16f, -0.6f).transform.parent = crane;
