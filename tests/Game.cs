@@ -36,6 +36,8 @@ class Game
 
 	public static Vector3 At (string name) => GameObject.Find (name).transform.position;
 
+	public static float Alpha (string sprite) => GameObject.Find (sprite).GetComponent<tk2dSprite> ().color.a;
+
 	public static bool Enabled (string button) => GameObject.Find (button).GetComponent<tk2dButton> ().enabled;
 
 	public static bool Sounding (string name) => GameObject.Find (name).GetComponent<AudioSource> ().isPlaying;

@@ -7,8 +7,6 @@ public class Level2Tests
 	// Cement and sand both lie on the barrow.
 	const string Barrow = "drag belcha -6.61 -1.58", Truck = "drag belcha -4.39 -1.3";
 
-	static float Alpha (string sprite) => GameObject.Find (sprite).GetComponent<tk2dSprite> ().color.a;
-
 	/// <summary>
 	/// The barrow comes in, then eight scoops: cement, truck, cement, truck, then, after the barrow
 	/// has fetched sand, sand, truck, sand, truck.

@@ -6,8 +6,6 @@ using static Game;
 
 public class Level6Tests
 {
-	static float Alpha (string sprite) => GameObject.Find (sprite).GetComponent<tk2dSprite> ().color.a;
-
 	[Fact]
 	public void GrillsAndLampsFittedThenCloseBringsTheNextButton ()
 	{
