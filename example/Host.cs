@@ -41,8 +41,10 @@ public class Host
 			Wire ("rate", "rate");
 			Wire ("yes", "yes");
 			Wire ("no", "no");
-			// The quit popup waits off to the right.
-			GameObject.Find ("pop").transform.position = new Vector3 (10.6f, 0, 0);
+			// The quit popup waits off to the right; its answers sit on it and travel with it.
+			Transform pop = Place ("pop", 10.6f, 0);
+			Place ("yes", 9.6f, -1).parent = pop;
+			Place ("no", 11.6f, -1).parent = pop;
 			break;
 		case 1:
 			Controller<scene1> ();
@@ -105,13 +107,20 @@ public class Host
 			break;
 		case 7:
 			Controller<scene7> ();
-			Wire ("home", "home");
-			Wire ("replay", "replay");
-			Wire ("rateUs", "rateUs");
+			// The buttons wait below the screen until scene7 brings them in.
+			foreach (string button in new[] { "home", "replay", "rateUs" })
+			{
+				Wire (button, button);
+				Place (button, 0, -5);
+			}
 			break;
 		}
 		if (level >= 1 && level <= 6)
+		{
+			// Below the screen until the level is played.
 			Wire ("next", "play");
+			Place ("next", 0, -5);
+		}
 		if (level >= 3)
 		{
 			Path ("path1", -11f, 11f);
@@ -134,10 +143,16 @@ public class Host
 		wired.releaseMessageName = release;
 	}
 
+	static Transform Place (string name, float x, float y)
+	{
+		Transform placed = GameObject.Find (name).transform;
+		placed.position = new Vector3 (x, y, 0);
+		return placed;
+	}
+
 	static GameObject Box (string name, float x, float y)
 	{
-		GameObject box = GameObject.Find (name);
-		box.transform.position = new Vector3 (x, y, 0);
+		GameObject box = Place (name, x, y).gameObject;
 		box.GetComponent<BoxCollider> ();
 		return box;
 	}
@@ -161,11 +176,15 @@ public class Host
 			Time.Run (Number (word[1]));
 			return;
 		case "tap":
-			Button (word[1]).Press ();
-			Button (word[1]).Release ();
+			if (Shown (word[1]))
+			{
+				Button (word[1]).Press ();
+				Button (word[1]).Release ();
+			}
 			break;
 		case "hold":
-			Button (word[1]).Press ();
+			if (Shown (word[1]))
+				Button (word[1]).Press ();
 			break;
 		case "release":
 			Button (word[1]).Release ();
@@ -192,6 +211,13 @@ public class Host
 	}
 
 	static tk2dButton Button (string name) => GameObject.Find (name).GetComponent<tk2dButton> ();
+
+	/// <summary>A touch reaches only what the camera shows: 6.4 either side of it and 3.6 above and below.</summary>
+	static bool Shown (string name)
+	{
+		Vector3 at = GameObject.Find (name).transform.position, view = GameObject.Find ("tk2dCamera").transform.position;
+		return Math.Abs (at.x - view.x) <= 6.4f && Math.Abs (at.y - view.y) <= 3.6f;
+	}
 
 	static float Number (string text) => float.Parse (text, CultureInfo.InvariantCulture);
 

@@ -8,7 +8,10 @@ public class tk2dSprite : Component
 	public int SortingOrder;
 }
 
-/// <summary>A press (and a release, for the buttons held down) does nothing while the button is disabled.</summary>
+/// <summary>
+/// A press does nothing while the button is disabled. A release ends the press the button took,
+/// even if the button has been disabled since (scene5 disables a held button when its vehicle arrives).
+/// </summary>
 public class tk2dButton : Behaviour
 {
 	public GameObject targetObject;
@@ -17,17 +20,23 @@ public class tk2dButton : Behaviour
 	/// <summary>The stand-in's own: the message a release sends, for the buttons held to drive.</summary>
 	public string releaseMessageName;
 
+	bool pressed;
+
 	/// <summary>The stand-in's own: the player presses the button.</summary>
 	public void Press ()
 	{
 		if (enabled && targetObject != null)
+		{
+			pressed = true;
 			targetObject.SendMessage (messageName);
+		}
 	}
 
 	/// <summary>The stand-in's own: the player lets the button go.</summary>
 	public void Release ()
 	{
-		if (enabled && releaseMessageName != null)
+		if (pressed && releaseMessageName != null)
 			targetObject.SendMessage (releaseMessageName);
+		pressed = false;
 	}
 }

@@ -21,7 +21,10 @@ public class Level5Tests
 		Assert.NotEqual (0, GameObject.Find ("mt1").transform.eulerAngles.z);
 		game.Do ("wait 2.4");
 		Assert.Equal (13.365f, At ("mixer").x);
-		game.Do ("release button1", "wait 3.5");
+		// The mixer has arrived and its button is disabled, yet the release still stops the engine.
+		game.Do ("release button1");
+		Assert.False (Sounding ("trucksound"));
+		game.Do ("wait 3.5");
 		Near (-4.78f, 0, At ("tk2dCamera"));
 		Near (-7.55f, 0.69f, At ("roller"));
 		Assert.False (Enabled ("button2"));

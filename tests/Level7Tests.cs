@@ -4,6 +4,9 @@ using static Game;
 
 public class Level7Tests
 {
+	/// <summary>The camera pans, then replay, home and rateUs come in from below the screen.</summary>
+	const string ButtonsIn = "wait 6.2";
+
 	[Fact]
 	public void TheClosingScreenCelebratesAndBringsItsButtons ()
 	{
@@ -27,7 +30,7 @@ public class Level7Tests
 	public void HomeGoesBackToTheMainMenuAndItsIntro ()
 	{
 		var game = new Game (7);
-		game.Do ("tap home");
+		game.Do (ButtonsIn, "tap home");
 		Assert.Contains ("level 0: mainmenu", game.Printed);
 		Assert.False (Enabled ("play"));
 		game.Do ("wait 3.1");
@@ -38,7 +41,7 @@ public class Level7Tests
 	public void ReplayLoadsLevelOne ()
 	{
 		var game = new Game (7);
-		game.Do ("tap replay");
+		game.Do (ButtonsIn, "tap replay");
 		Assert.Contains ("level 1: scene1", game.Printed);
 	}
 
@@ -46,7 +49,7 @@ public class Level7Tests
 	public void RateUsAsksForTheRatingPage ()
 	{
 		var game = new Game (7);
-		game.Do ("tap rateUs");
+		game.Do (ButtonsIn, "tap rateUs");
 		Assert.Contains ("TsAdsManager: RateUs", game.Printed);
 	}
 }

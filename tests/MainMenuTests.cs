@@ -62,9 +62,11 @@ public class MainMenuTests
 	{
 		var printed = new StringWriter ();
 		Console.SetOut (printed);
-		Console.SetIn (new StringReader ("wait 3.1\nkey Escape\nwait 1.5\nshow pop\nshow play\ntap no\nwait 1.5\nshow pop\nshow rate\ntap yes\nshow text\n"));
+		// Before Escape the answers wait off the screen with the popup, so they reach nothing.
+		Console.SetIn (new StringReader ("tap yes\ntap no\nshow play\nwait 3.1\nkey Escape\nwait 1.5\nshow pop\nshow play\ntap no\nwait 1.5\nshow pop\nshow rate\nkey Escape\nwait 1.5\ntap yes\nshow text\n"));
 		Host.Main ();
 		string[] lines = printed.ToString ().Split ('\n');
+		Assert.DoesNotContain (lines, l => l.StartsWith ("play: ") && l.EndsWith ("button enabled"));
 		Assert.Contains (lines, l => l.StartsWith ("pop: position (0, 0, 0)"));
 		Assert.Contains (lines, l => l.StartsWith ("play: ") && l.EndsWith ("button disabled"));
 		Assert.Contains (lines, l => l.StartsWith ("pop: position (10.6, 0, 0)"));
@@ -78,6 +80,8 @@ public class MainMenuTests
 	{
 		var game = new Game (1);
 		Assert.Contains ("TsAdsManager: ShowAdmobInterstitial", game.Printed);
+		game.Do ("tap next");
+		Assert.DoesNotContain ("level 2", game.Printed);
 		game.Do ("wait 2.7");
 		Near (4.79f, 0, At ("tk2dCamera"));
 		Assert.True (Playing ("pr1") && Playing ("pr2"));
