@@ -18,7 +18,15 @@ public class Host
 		Host host = new Host ();
 		string line;
 		while (!Application.hasQuit && (line = Console.ReadLine ()) != null)
-			host.Command (line);
+			try
+			{
+				host.Command (line);
+			}
+			catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException)
+			{
+				// A word missing, or a number or key that cannot be read: the command does not run and the game goes on.
+				Console.WriteLine (Usage);
+			}
 	}
 
 	public Host ()
@@ -191,8 +199,9 @@ public class Host
 			break;
 		case "drag":
 			GameObject dragged = GameObject.Find (word[1]);
+			Vector3 point = new Vector3 (Number (word[2]), Number (word[3]), 0);
 			dragged.SendMessage ("OnMouseDown");
-			Input.mousePosition = new Vector3 (Number (word[2]), Number (word[3]), 0);
+			Input.mousePosition = point;
 			dragged.SendMessage ("OnMouseDrag");
 			Time.Run (Time.deltaTime);
 			dragged.SendMessage ("OnMouseUp");

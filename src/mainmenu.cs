@@ -90,7 +90,7 @@ public class mainmenu : MonoBehaviour
 	} 
 	void cd3()
 	{
-       GameObject.Find("cloud3").transform.localPosition = new Vector3(-6.15f,2.0562f,0);
+       GameObject.Find("cloud3").transform.localPosition = new Vector3(-6.15f,2.056f,0);
 	
 	} 
 	void cd4()
@@ -101,14 +101,14 @@ public class mainmenu : MonoBehaviour
 	
 	void td2()
 	{
-       GameObject.Find("truck2").transform.localPosition = new Vector3(-6.25f,-0.2643f,0);
+       GameObject.Find("truck2").transform.localPosition = new Vector3(-6.25f,-0.2698f,0);
 	
 	}
 	
 	void td1()
 	{
        // Truck1 drives right to left, so it resets to the right edge; truck2 does the opposite.
-       GameObject.Find("truck1").transform.localPosition = new Vector3(6.01f,-0.2698f,0);
+       GameObject.Find("truck1").transform.localPosition = new Vector3(6.01f,-0.2643f,0);
 	
 	}
 	

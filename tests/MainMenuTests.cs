@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Game;
@@ -34,9 +35,13 @@ public class MainMenuTests
 		// The trucks have arrived and are back at their start edges.
 		Assert.True (At ("truck1").x > 5.5f);
 		Assert.True (At ("truck2").x < -5.5f);
+		// Each comes back in the lane it drifts in.
+		Assert.Equal (-0.2643f, At ("truck1").y, 0.0001f);
+		Assert.Equal (-0.2698f, At ("truck2").y, 0.0001f);
 		game.Do ("wait 10.4");
 		for (int i = 1; i <= 4; i++)
 			Assert.True (At ("cloud" + i).x < -5.5f);
+		Assert.Equal (2.056f, At ("cloud3").y, 0.0001f);
 	}
 
 	[Fact]
@@ -62,10 +67,12 @@ public class MainMenuTests
 	{
 		var printed = new StringWriter ();
 		Console.SetOut (printed);
-		// Before Escape the answers wait off the screen with the popup, so they reach nothing.
-		Console.SetIn (new StringReader ("tap yes\ntap no\nshow play\nwait 3.1\nkey Escape\nwait 1.5\nshow pop\nshow play\ntap no\nwait 1.5\nshow pop\nshow rate\nkey Escape\nwait 1.5\ntap yes\nshow text\n"));
+		// A command typed short or unreadable is answered with the usage. Before Escape the answers
+		// wait off the screen with the popup, so they reach nothing.
+		Console.SetIn (new StringReader ("wait\nwait x\nkey escape\ntap yes\ntap no\nshow play\nwait 3.1\nkey Escape\nwait 1.5\nshow pop\nshow play\ntap no\nwait 1.5\nshow pop\nshow rate\nkey Escape\nwait 1.5\ntap yes\nshow text\n"));
 		Host.Main ();
 		string[] lines = printed.ToString ().Split ('\n');
+		Assert.Equal (4, lines.Count (l => l.StartsWith ("commands: ")));
 		Assert.DoesNotContain (lines, l => l.StartsWith ("play: ") && l.EndsWith ("button enabled"));
 		Assert.Contains (lines, l => l.StartsWith ("pop: position (0, 0, 0)"));
 		Assert.Contains (lines, l => l.StartsWith ("play: ") && l.EndsWith ("button disabled"));
