@@ -259,7 +259,7 @@ public class scene3 : MonoBehaviour {
 		GameObject.Find ( "btn" ).AddComponent< s3_Drag1 >();
 		GameManager.Instance.p1 = true;
 
-		// Arrow3 is shown for the third and fourth pits; step16 and step23 hide it again.
+		// Arrow3 is shown for the third pit; step16 hides it, and nothing shows it again.
 		GameObject.Find ( "Arrow3" ).GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
 
 	}

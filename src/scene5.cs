@@ -67,7 +67,7 @@ public class scene5 : MonoBehaviour {
 
 	public void step61()
 	{
-		// Repeats the disable from step52 in case the Update check turned the button back on.
+		// Repeats the disable from step52 as button2 takes over.
 		GameObject.Find ("button1").GetComponent<tk2dButton> ().enabled = false;
 		GameObject.Find ("button2").GetComponent<tk2dButton> ().enabled = true;
 		iTween.ScaleTo (GameObject.Find ("button2"), iTween.Hash ("x", 1.1f, "y", 1.1f, "time", 0.5f, "easetype", iTween.EaseType.easeOutElastic, "loopType", iTween.LoopType.pingPong));
